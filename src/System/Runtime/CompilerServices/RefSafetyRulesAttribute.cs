@@ -7,6 +7,7 @@ namespace System.Runtime.CompilerServices {
 		AllowMultiple = false, Inherited = false
 	)]
 	sealed partial class RefSafetyRulesAttribute : Attribute {
+		public readonly int Version;
 		/// <summary>
 		/// The constructor receives the ref safety rules version that applies to the module.
 		/// </summary>
