@@ -11,14 +11,13 @@ using Xunit;
 
 public class PluginTests
 {
-    private static readonly OptionInterface Options = Start();
+    private static readonly OptionInterface Options;
 
-    private static OptionInterface Start()
+    static PluginTests()
     {
         typeof(Plugin).GetMethod("OnEnable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new Plugin(), null);
-        OptionInterface options = MachineConnector.registeredOIs[typeof(Plugin).GetCustomAttribute<BepInPlugin>().GUID];
-        options.Initialize();
-        return options;
+        Options = MachineConnector.registeredOIs[typeof(Plugin).GetCustomAttribute<BepInPlugin>().GUID];
+        Options.Initialize();
     }
 
     private static List<string> OpenMenu() => new ConfigContainer("expedition", "mymod", "jollycoop").loadedThumbnails;
