@@ -3,9 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Vector2(float x, float y)
+    public struct Vector2
     {
-        public float x = x, y = y;
+        public Vector2(float x, float y) { }
     }
 }
 
