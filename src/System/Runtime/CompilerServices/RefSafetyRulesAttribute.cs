@@ -11,8 +11,8 @@ namespace System.Runtime.CompilerServices {
 		/// <summary>
 		/// The constructor receives the ref safety rules version that applies to the module.
 		/// </summary>
-		public RefSafetyRulesAttribute(int p) {
-			this.Version = p;
+		public RefSafetyRulesAttribute(int version) {
+			this.Version = version;
 		}
 	}
 
